@@ -9,13 +9,13 @@ namespace ConsoleApp_ToGrabIPAddress
         static void Main(string[] args)
         {
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-            NetworkInterface bluetoothAdapter = networkInterfaces.FirstOrDefault(ni =>
+            NetworkInterface wifiAdapter = networkInterfaces.FirstOrDefault(ni =>
                 ni.OperationalStatus == OperationalStatus.Up &&
                 ni.NetworkInterfaceType == NetworkInterfaceType.Wireless80211);
 
-            if (bluetoothAdapter != null)
+            if (wifiAdapter != null)
             {
-                IPInterfaceProperties ipProperties = bluetoothAdapter.GetIPProperties();
+                IPInterfaceProperties ipProperties = wifiAdapter.GetIPProperties();
                 if (ipProperties != null)
                 {
                     UnicastIPAddressInformationCollection unicastAddresses = ipProperties.UnicastAddresses;
